@@ -1,0 +1,348 @@
+using JalveZo;
+using CircularProgressBar;
+using System;
+using System.ComponentModel;
+using System.Net;
+using System.Windows.Forms;
+using System.Reflection;
+using System.IO;
+using Microsoft.Win32;
+using System.Drawing;
+using System.Net.NetworkInformation;
+using System.Threading;
+
+namespace JalveZo
+{
+	public partial class JalveZo : Form
+	{
+		private void updateMission_Click(object sender, EventArgs e)
+		{
+			if (!Directory.Exists(Environment.GetEnvironmentVariable("LocalAppData")+ @"\Arma 3"))
+			{
+				Directory.CreateDirectory(Environment.GetEnvironmentVariable("LocalAppData")+ @"\Arma 3");
+			}
+			if (!Directory.Exists(Environment.GetEnvironmentVariable("LocalAppData") + @"\Arma 3\MPMissionsCache"))
+			{
+				Directory.CreateDirectory(Environment.GetEnvironmentVariable("LocalAppData") + @"\Arma 3\MPMissionsCache");
+			}
+			
+			this.button1.Enabled = false;
+			this.btnWasteland.Enabled = false;
+			this.btnClose.Enabled = false;
+			this.btnRust.Enabled = false;
+			this.btnDownload.Enabled = false;
+			this.btnNews.Enabled = false;
+			this.buttonAustralia.Enabled = false;
+			this.btnSettings.Enabled = true;
+			Ping ping =new Ping();
+			bool flag1 = false;
+			try
+			{
+				bool status = ping.Send("launcher.mission-host.example").Status == IPStatus.Success;
+				if (status)
+				{
+					flag1 = true;
+				}
+				else
+				{
+					MessageBox.Show("Keine Verbindung zum Server! Später Versuchen!", "Keine Verbindung zum Server!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				}
+			}
+			catch
+			{
+			}
+			if (flag1)
+			{
+					if (ini.IniReadValue("ArmA3", "AltisLifeVersion") != Environment.GetEnvironmentVariable("LocalAppData") + @"\Arma 3\MPMissionsCache\" + ini.IniReadValue("ArmA3", "AltisLifeVersion"))
+					{
+						try { //Prüfe ob Datei mit der selben Versionsbezeichnung im Cache vorhanden ist.
+							if (File.Exists(MissionCachePath(ini.IniReadValue("ArmA3", "AltisLifeVersion"))))
+							{
+									this.txtMap.Text = "Aktuell";
+									this.txtMap.ForeColor = Color.LawnGreen;
+									this.downloadFertig++;
+								
+
+							}
+							else
+							{
+								this.startDownloadAltis();
+							}
+						   
+						}
+						catch
+						{
+							return;
+
+						}
+						
+
+						
+					}
+				if (ini.IniReadValue("ArmA3", "TanoaLifeVersion") != Environment.GetEnvironmentVariable("LocalAppData") + @"\Arma 3\MPMissionsCache\" + ini.IniReadValue("ArmA3", "TanoaLifeVersion"))
+				{
+						try { //Prüfe ob Datei mit der selben Versionsbezeichnung im Cache vorhanden ist.
+							if (File.Exists(MissionCachePath(ini.IniReadValue("ArmA3", "TanoaLifeVersion"))))
+							{
+								this.txtVersion.Text = "Aktuell";
+								this.txtVersion.ForeColor = Color.LawnGreen;
+								this.downloadFertig++;
+
+							}
+							else
+							{
+								this.startDownloadTanoa();
+							}
+
+						}
+						catch
+						{
+							return;
+
+						}
+					}
+
+					if (ini.IniReadValue("ArmA3", "AustraliaLifeVersion") != Environment.GetEnvironmentVariable("LocalAppData") + @"\Arma 3\MPMissionsCache\" + ini.IniReadValue("ArmA3", "AustraliaLifeVersion"))
+					{
+						try { //Prüfe ob Datei mit der selben Versionsbezeichnung im Cache vorhanden ist.
+							if (File.Exists(MissionCachePath(ini.IniReadValue("ArmA3", "AustraliaLifeVersion"))))
+							{
+								this.txtDomain.Text = "Aktuell";
+								this.txtDomain.ForeColor = Color.LawnGreen;
+								this.downloadFertig++;
+
+							}
+							else
+							{
+								this.startDownloadAustralia();
+							}
+
+						}
+						catch
+						{
+							return;
+
+						}
+					}
+				if (ini.IniReadValue("ArmA3", "WastelandVersion") != Environment.GetEnvironmentVariable("LocalAppData") + @"\Arma 3\MPMissionsCache\" + ini.IniReadValue("ArmA3", "WastelandVersion"))
+				{
+						try { //Prüfe ob Datei mit der selben Versionsbezeichnung im Cache vorhanden ist.
+							if (File.Exists(MissionCachePath(ini.IniReadValue("ArmA3", "WastelandVersion"))))
+							{
+								this.txtPort.Text = "Aktuell";
+								this.txtPort.ForeColor = Color.LawnGreen;
+								this.downloadFertig++;
+
+							}
+							else
+							{
+								this.startDownloadWasteland();
+							}
+
+						}
+						catch
+						{
+							return;
+
+						}
+					this.btnDownload.ForeColor = Color.White;
+					this.pnlDownload.Hide();
+					this.updateMission.Hide();
+					}
+				
+			}
+		}
+		private static string MissionCachePath(string fileName)
+		{
+			string baseDir = Path.GetFullPath(Environment.GetEnvironmentVariable("LocalAppData") + @"\Arma 3\MPMissionsCache\");
+			string fullPath = Path.GetFullPath(Path.Combine(baseDir, fileName));
+			if (!fullPath.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase) || fullPath.Length == baseDir.Length)
+			{
+				throw new IOException("Invalid mission file name: " + fileName);
+			}
+			return fullPath;
+		}
+		private void startDownloadAltis()
+		{
+			
+			string target = MissionCachePath(ini.IniReadValue("ArmA3", "AltisLifeVersion"));
+			WebClient Client = new WebClient();
+			Thread thread = new Thread(new ThreadStart(() => {
+				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Altis);
+				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Altis);
+				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "AltisLifeVersion")), target);
+			}));
+			thread.Start();
+		}
+		private void startDownloadTanoa()
+		{
+			
+			string target = MissionCachePath(ini.IniReadValue("ArmA3", "TanoaLifeVersion"));
+			WebClient Client = new WebClient();
+			Thread thread = new Thread(new ThreadStart(() =>
+			{
+				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Tanoa);
+				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Tanoa);
+				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "TanoaLifeVersion")), target);
+			}));
+			thread.Start();
+		}
+		private void startDownloadAustralia()
+		{
+
+			string target = MissionCachePath(ini.IniReadValue("ArmA3", "AustraliaLifeVersion"));
+			WebClient Client = new WebClient();
+			Thread thread = new Thread(new ThreadStart(() => {
+				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Australia);
+				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Australia);
+				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "AustraliaLifeVersion")), target);
+			}));
+			thread.Start();
+		}
+		private void startDownloadWasteland()
+		{
+			
+			string target = MissionCachePath(ini.IniReadValue("ArmA3", "WastelandVersion"));
+			WebClient Client = new WebClient();
+			Thread thread = new Thread(new ThreadStart(() =>
+			{
+				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Wasteland);
+				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Wasteland);
+				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "WastelandVersion")), target);
+			}));
+			thread.Start();
+		}
+		private void Client_DownloadProgressChanged_Altis(object sender, DownloadProgressChangedEventArgs e)
+		{
+			this.BeginInvoke(new MethodInvoker(() => {
+				double num = double.Parse(e.BytesReceived.ToString());
+				double num2 = double.Parse(e.TotalBytesToReceive.ToString());
+				double num3 = num / num2 * 100;
+				this.txtMap.Text = "DOWNLOAD... " + (e.BytesReceived / 1024.0 / 1024.0).ToString("0.00 MB") + " / " + (e.TotalBytesToReceive / 1024.0 / 1024.0).ToString("0.00 MB");
+				this.txtMap.ForeColor = Color.Orange;
+				this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
+			}));
+		}
+		private void Client_DownloadFileCompleted_Altis(object sender, AsyncCompletedEventArgs e)
+		{
+			this.BeginInvoke(new MethodInvoker(() => {
+				this.txtMap.Text = "Aktuell";
+				this.txtMap.ForeColor = Color.LawnGreen;
+				this.downloadFertig++;
+				
+				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
+				{
+					this.button1.Enabled = true;
+					this.btnWasteland.Enabled = true;
+					this.btnClose.Enabled = true;
+					this.btnRust.Enabled = true;
+					this.btnDownload.Enabled = true;
+					this.btnNews.Enabled = true;
+					this.buttonAustralia.Enabled = true;
+					this.btnSettings.Enabled = true;
+					this.downloadFertig = 0;
+					this.CheckDownload.Start();
+				}
+			}));
+		}
+
+		private void Client_DownloadProgressChanged_Tanoa(object sender, DownloadProgressChangedEventArgs e)
+		{
+			this.BeginInvoke(new MethodInvoker(() => {
+				double num = double.Parse(e.BytesReceived.ToString());
+				double num2 = double.Parse(e.TotalBytesToReceive.ToString());
+				double num3 = num / num2 * 100;
+				this.txtVersion.Text = "DOWNLOAD... " + (e.BytesReceived / 1024.0 / 1024.0).ToString("0.00 MB") + " / " + (e.TotalBytesToReceive / 1024.0 / 1024.0).ToString("0.00 MB");
+				this.txtVersion.ForeColor = Color.Orange;
+				this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
+			}));
+		}
+		private void Client_DownloadFileCompleted_Tanoa(object sender, AsyncCompletedEventArgs e)
+		{
+			this.BeginInvoke(new MethodInvoker(() => {
+				this.txtVersion.Text = "Aktuell";
+				this.txtVersion.ForeColor = Color.LawnGreen;
+				this.downloadFertig++;
+	
+				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
+				{
+					this.button1.Enabled = true;
+					this.btnWasteland.Enabled = true;
+					this.btnClose.Enabled = true;
+					this.btnRust.Enabled = true;
+					this.btnDownload.Enabled = true;
+					this.btnNews.Enabled = true;
+					this.buttonAustralia.Enabled = true;
+					this.btnSettings.Enabled = true;
+					this.downloadFertig = 0;
+					this.CheckDownload.Start();
+				}
+			}));
+		}
+		private void Client_DownloadProgressChanged_Australia(object sender, DownloadProgressChangedEventArgs e)
+		{
+			this.BeginInvoke(new MethodInvoker(() => {
+				double num = double.Parse(e.BytesReceived.ToString());
+				double num2 = double.Parse(e.TotalBytesToReceive.ToString());
+				double num3 = num / num2 * 100;
+				this.txtDomain.Text = "DOWNLOAD... " + (e.BytesReceived / 1024.0 / 1024.0).ToString("0.00 MB") + " / " + (e.TotalBytesToReceive / 1024.0 / 1024.0).ToString("0.00 MB");
+				this.txtDomain.ForeColor = Color.Orange;
+				this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
+			}));
+		}
+		private void Client_DownloadFileCompleted_Australia(object sender, AsyncCompletedEventArgs e)
+		{
+			this.BeginInvoke(new MethodInvoker(() => {
+				this.txtDomain.Text = "Aktuell";
+				this.txtDomain.ForeColor = Color.LawnGreen;
+				this.downloadFertig++;
+
+				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
+				{
+					this.button1.Enabled = true;
+					this.btnWasteland.Enabled = true;
+					this.btnClose.Enabled = true;
+					this.btnRust.Enabled = true;
+					this.btnDownload.Enabled = true;
+					this.btnNews.Enabled = true;
+					this.buttonAustralia.Enabled = true;
+					this.btnSettings.Enabled = true;
+					this.downloadFertig = 0;
+					this.CheckDownload.Start();
+				}
+			}));
+		}
+		private void Client_DownloadProgressChanged_Wasteland(object sender, DownloadProgressChangedEventArgs e)
+		{
+			this.BeginInvoke(new MethodInvoker(() => {
+				double num = double.Parse(e.BytesReceived.ToString());
+				double num2 = double.Parse(e.TotalBytesToReceive.ToString());
+				double num3 = num / num2 * 100;
+				this.txtPort.Text = "DOWNLOAD... " + (e.BytesReceived / 1024.0 / 1024.0).ToString("0.00 MB") + " / " + (e.TotalBytesToReceive / 1024.0 / 1024.0).ToString("0.00 MB");
+				this.txtPort.ForeColor = Color.Orange;
+				this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
+			}));
+		}
+		private void Client_DownloadFileCompleted_Wasteland(object sender, AsyncCompletedEventArgs e)
+		{
+			this.BeginInvoke(new MethodInvoker(() => {
+				this.txtPort.Text = "Aktuell";
+				this.txtPort.ForeColor = Color.LawnGreen;
+				this.downloadFertig++;
+				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
+				{
+					this.button1.Enabled = true;
+					this.btnWasteland.Enabled = true;
+					this.btnClose.Enabled = true;
+					this.btnRust.Enabled = true;
+					this.btnDownload.Enabled = true;
+					this.btnNews.Enabled = true;
+					this.buttonAustralia.Enabled = true;
+					this.btnSettings.Enabled = true;
+					this.downloadFertig = 0;
+					this.CheckDownload.Start();
+				}
+			}));
+		}
+	}
+}
