@@ -75,7 +75,6 @@ namespace JalveZo
             {
                 Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Mods/@JalveZo/Addons/JalveZo.pbo.Lansanex-Gaming.bisign", ESModsPfad + @"\@JalveZo\Addons\JalveZo.pbo.Lansanex-Gaming.bisign");
             }
-            Client.DownloadFile(ini.IniReadValue("ESModConfig", "ModPfadServer") + @"LansanexMods/ESModServer.ini", ESDataPfad + @"\ESModServer.ini");
             try
             {
                 Dns.GetHostEntry("www.google.com");
@@ -105,6 +104,7 @@ namespace JalveZo
             {
                 return;
             }
+            Client.DownloadFile(ini.IniReadValue("ESModConfig", "ModPfadServer") + @"LansanexMods/ESModServer.ini", ESDataPfad + @"\ESModServer.ini");
 
             RegistryKey newKey = Registry.CurrentUser;
             newKey = newKey.OpenSubKey(@"Software\Valve\Steam");
@@ -138,7 +138,7 @@ namespace JalveZo
                         foreach (FileInfo ProfiFiles in ProfileFiles)
                         {
                             StringBuilder Name = new StringBuilder(ProfiFiles.FullName);
-                            Name.Replace(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal).ToString() + @"\Arma 3\", "");
+                            Name.Replace(di.FullName, "");
                             Name.Replace(".3den.Arma3Profile", "");
                             arma3NameProfil = Name.ToString();
                         }

@@ -1,0 +1,2 @@
+stand-in userconfig/ace/serverconfig.hpp
+stand-in userconfig
