@@ -98,6 +98,9 @@ namespace JalveZo
                         ModsPfadData = ModsPfadData + ";" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Temp\\JalveZo\\Mods\\@JalveZo;" + "\"";
                     }
 
+                } else
+                {
+                    ModsPfadData = ModsPfadData + ";" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Temp\\JalveZo\\Mods\\@JalveZo;" + "\"";
                 }
             }
 
@@ -320,6 +323,9 @@ namespace JalveZo
                         ModsPfadData = ModsPfadData + ";" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Temp\\JalveZo\\Mods\\@JalveZo;" + "\"";
                     }
 
+                } else
+                {
+                    ModsPfadData = ModsPfadData + ";" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Temp\\JalveZo\\Mods\\@JalveZo;" + "\"";
                 }
             }
 
@@ -509,6 +515,9 @@ namespace JalveZo
                         ModsPfadData = ModsPfadData + ";" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Temp\\JalveZo\\Mods\\@JalveZo;" + "\"";
                     }
 
+                } else
+                {
+                    ModsPfadData = ModsPfadData + ";" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Temp\\JalveZo\\Mods\\@JalveZo;" + "\"";
                 }
             }
 
@@ -720,6 +729,9 @@ namespace JalveZo
                         ModsPfadData = ModsPfadData + ";" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Temp\\JalveZo\\Mods\\@JalveZo;" + "\"";
                     }
 
+                } else
+                {
+                    ModsPfadData = ModsPfadData + ";" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Temp\\JalveZo\\Mods\\@JalveZo;" + "\"";
                 }
             }
 

@@ -119,6 +119,51 @@ namespace JalveZo.Tests
         }
     }
 
+    /// <summary>A message host for one test: keeps every line it receives.</summary>
+    public sealed class MessageListener : IDisposable
+    {
+        private readonly TcpListener listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
+        public readonly List<string> Lines = new List<string>();
+        public int Port;
+
+        public MessageListener()
+        {
+            listener.Start();
+            Port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        using (TcpClient client = listener.AcceptTcpClient())
+                        using (StreamReader reader = new StreamReader(client.GetStream()))
+                        {
+                            string line;
+                            while ((line = reader.ReadLine()) != null)
+                            {
+                                lock (Lines) Lines.Add(line);
+                            }
+                        }
+                    }
+                }
+                catch (SocketException)
+                {
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public bool Has(string line)
+        {
+            lock (Lines) return Lines.Contains(line);
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+        }
+    }
+
     /// <summary>
     /// The stand-ins for one test: a copy of stubs/www served on 127.0.0.1:80, and the launcher's
     /// local files, the missions, the mod and the stand-ins' logs removed.
