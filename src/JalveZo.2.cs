@@ -167,7 +167,10 @@ namespace JalveZo
 			
 			string target = MissionCachePath(ini.IniReadValue("ArmA3", "AltisLifeVersion"));
 			WebClient Client = new WebClient();
+			// The download raises its events in order on the window's thread, so the last progress cannot follow "Aktuell".
+			SynchronizationContext ui = SynchronizationContext.Current;
 			Thread thread = new Thread(new ThreadStart(() => {
+				SynchronizationContext.SetSynchronizationContext(ui);
 				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Altis);
 				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Altis);
 				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "AltisLifeVersion")), target);
@@ -179,8 +182,10 @@ namespace JalveZo
 			
 			string target = MissionCachePath(ini.IniReadValue("ArmA3", "TanoaLifeVersion"));
 			WebClient Client = new WebClient();
+			SynchronizationContext ui = SynchronizationContext.Current;
 			Thread thread = new Thread(new ThreadStart(() =>
 			{
+				SynchronizationContext.SetSynchronizationContext(ui);
 				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Tanoa);
 				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Tanoa);
 				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "TanoaLifeVersion")), target);
@@ -192,7 +197,9 @@ namespace JalveZo
 
 			string target = MissionCachePath(ini.IniReadValue("ArmA3", "AustraliaLifeVersion"));
 			WebClient Client = new WebClient();
+			SynchronizationContext ui = SynchronizationContext.Current;
 			Thread thread = new Thread(new ThreadStart(() => {
+				SynchronizationContext.SetSynchronizationContext(ui);
 				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Australia);
 				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Australia);
 				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "AustraliaLifeVersion")), target);
@@ -204,8 +211,10 @@ namespace JalveZo
 			
 			string target = MissionCachePath(ini.IniReadValue("ArmA3", "WastelandVersion"));
 			WebClient Client = new WebClient();
+			SynchronizationContext ui = SynchronizationContext.Current;
 			Thread thread = new Thread(new ThreadStart(() =>
 			{
+				SynchronizationContext.SetSynchronizationContext(ui);
 				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Wasteland);
 				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Wasteland);
 				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "WastelandVersion")), target);

@@ -215,7 +215,7 @@ namespace JalveZo
                     foreach (var file10 in files10)
                     {
                         StringBuilder zeilea = new StringBuilder(file10.FullName);
-                        zeilea.Replace(settings.IniReadValue("ArmASettings", "ArmAPfad") + "@Lansanex" + "\\", "");
+                        zeilea.Replace(dir10.FullName, "");
                         zeilea.Replace("\\", "/");
                         if (!System.IO.File.ReadAllText(ESDataPfad + "\\ESModServer.ini").Contains(zeilea.ToString()))
                         {

@@ -14,37 +14,68 @@ using Xunit;
 namespace JalveZo.Tests
 {
     /// <summary>
-    /// The launcher as the program starts it: a JalveZo window run by Application.Run on its own STA
-    /// thread. Message boxes are answered and their texts kept; errors of the UI thread are kept.
+    /// The launcher as the program starts it: a JalveZo window shown in a message loop of an STA
+    /// thread. Mono lets only the first UI thread of a process take the posts of async code, so all
+    /// windows share one such thread, whose loop starts again when a window's closing ends it.
+    /// Message boxes are answered and their texts kept; errors of the UI thread are kept.
     /// </summary>
     public sealed class Launcher : IDisposable
     {
+        private static readonly Control Marshal;
+        private static int loopsEnded;
+        private static Launcher current;
         public JalveZo Form;
         public readonly List<string> Messages = new List<string>();
         public readonly List<Exception> Errors = new List<Exception>();
         public DialogResult Answer = DialogResult.Yes;
-        public readonly Thread Ui;
+        private readonly int loopsBefore;
+
+        static Launcher()
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Control marshal = null;
+            Thread ui = new Thread(() =>
+            {
+                marshal = new Control();
+                marshal.CreateControl();
+                Application.ThreadException += (s, e) => current.Errors.Add(e.Exception);
+                System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 };
+                boxes.Tick += (s, e) => current?.AnswerMessageBoxes();
+                boxes.Start();
+                ready.Set();
+                while (true)
+                {
+                    Application.Run();
+                    Interlocked.Increment(ref loopsEnded);
+                }
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ready.WaitOne();
+            Marshal = marshal;
+        }
 
         public Launcher()
         {
+            current = this;
+            loopsBefore = loopsEnded;
             ManualResetEvent shown = new ManualResetEvent(false);
-            Ui = new Thread(() =>
+            Marshal.Invoke((Action)(() =>
             {
-                Application.ThreadException += (s, e) => Errors.Add(e.Exception);
-                System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 };
-                boxes.Tick += AnswerMessageBoxes;
-                boxes.Start();
                 Form = new JalveZo();
                 Form.Shown += (s, e) => shown.Set();
-                Application.Run(Form);
-                boxes.Dispose();
-            });
-            Ui.SetApartmentState(ApartmentState.STA);
-            Ui.Start();
+                Form.Show();
+            }));
             Assert.True(shown.WaitOne(TimeSpan.FromSeconds(60)), "the window did not open");
         }
 
-        private void AnswerMessageBoxes(object sender, EventArgs e)
+        /// <summary>Whether the launcher ended the message loop that showed its window.</summary>
+        public bool Ended
+        {
+            get { return loopsEnded > loopsBefore; }
+        }
+
+        private void AnswerMessageBoxes()
         {
             foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
             {
@@ -111,10 +142,10 @@ namespace JalveZo.Tests
 
         public void Dispose()
         {
-            if (Ui.IsAlive)
+            if (!Ended)
             {
                 Do(() => Form.Close());
-                Ui.Join(TimeSpan.FromSeconds(20));
+                WaitFor(() => Ended, "the launcher's end");
             }
         }
     }

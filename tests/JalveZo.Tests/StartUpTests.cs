@@ -63,7 +63,7 @@ namespace JalveZo.Tests
             using (Launcher app = new Launcher())
             {
                 app.Click("btnClose");
-                Assert.True(app.Ui.Join(10000), "the launcher went on");
+                Launcher.WaitFor(() => app.Ended, "the launcher's end");
                 Assert.False(app.Field<NotifyIcon>("ESnotifyIcon").Visible);
             }
         }
