@@ -158,7 +158,7 @@ namespace JalveZo
             }
             btnDownload.BackColor = Color.Orange;
             richTextBox1.Visible = false;
-            foreach (Control control in new Control[] { btnHive1, btnHive2, btnTanoa, btnTanoa2, pnlHive1, pnlHive2, pnLTanoa, pnLTanoa2, btnForum, btnRules, pnlForum, pnlRules, txtWastelandTitle, lblStatusTitle, txtStatus, label4, txtCountPlayers, label9, txtPing, lbPlayers, btnSync, button4 })
+            foreach (Control control in new Control[] { btnHive1, btnHive2, btnTanoa, btnTanoa2, pnlHive1, pnlHive2, pnLTanoa, pnLTanoa2, btnForum, btnRules, pnlForum, pnlRules, txtWastelandTitle, lblStatusTitle, txtStatus, label4, txtCountPlayers, label9, txtPing, label6, lbPlayers, btnSync, button4 })
             {
                 control.Hide();
             }

@@ -127,8 +127,7 @@ namespace JalveZo.Tests
                 using (Launcher app = new Launcher())
                 {
                     app.ClickMenu("lansanexAustraliaToolStripMenuItem");
-                    Launcher.WaitFor(() => StandIns.Log(StandIns.ArmaLog).Length == 1, "the Arma 3 stand-in");
-                    string line = StandIns.Log(StandIns.ArmaLog)[0];
+                    string line = StandIns.Launch(StandIns.ArmaLog);
                     Assert.Contains("-connect=australia.gameserver.example", line);
                     Assert.Contains("-mod=@Lansanex;", line);
                     Assert.Contains("-password=", line);

@@ -254,6 +254,13 @@ namespace JalveZo.Tests
             File.WriteAllText(path, File.ReadAllText(path).Replace(line, newLine));
         }
 
+        /// <summary>The one line that a start of the stand-in wrote into its log.</summary>
+        public static string Launch(string log)
+        {
+            Launcher.WaitFor(() => Log(log).Length == 1, "a start of " + Path.GetFileName(log));
+            return Log(log)[0];
+        }
+
         public static string[] Log(string path)
         {
             return File.Exists(path) ? File.ReadAllLines(path) : new string[0];

@@ -88,8 +88,7 @@ namespace JalveZo.Tests
             using (Launcher app = new Launcher())
             {
                 app.Click("button4");
-                Launcher.WaitFor(() => StandIns.Log(StandIns.ArmaLog).Length == 1, "the Arma 3 stand-in");
-                string line = StandIns.Log(StandIns.ArmaLog)[0];
+                string line = StandIns.Launch(StandIns.ArmaLog);
                 Assert.StartsWith("-exe Arma3_x64.exe -skipIntro -noSplash -malloc=tbb4malloc_bi_x64", line);
                 foreach (string part in new[] { "-name=Spieler", "-enableHT", "-world=empty", "-connect=hive1.server.example", "-port=2302" })
                 {
@@ -109,8 +108,7 @@ namespace JalveZo.Tests
             {
                 app.Click("btnRust");
                 app.Click("button4");
-                Launcher.WaitFor(() => StandIns.Log(StandIns.SteamLog).Length == 1, "the Steam stand-in");
-                Assert.Equal("-applaunch 252490", StandIns.Log(StandIns.SteamLog)[0]);
+                Assert.Equal("-applaunch 252490", StandIns.Launch(StandIns.SteamLog));
 
                 IniFile settings = new IniFile(Path.Combine(StandIns.Temp, "Data", "ESSettings.ini"));
                 settings.IniWriteValue("SteamSettings", "SteamPfad", "", settings.path);

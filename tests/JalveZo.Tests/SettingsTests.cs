@@ -38,8 +38,7 @@ namespace JalveZo.Tests
                 Assert.EndsWith(@"Arma 3\", settings.IniReadValue("ArmASettings", "ArmAPfad"));
 
                 app.Click("button4");
-                Launcher.WaitFor(() => StandIns.Log(StandIns.ArmaLog).Length == 1, "the Arma 3 stand-in");
-                string line = StandIns.Log(StandIns.ArmaLog)[0];
+                string line = StandIns.Launch(StandIns.ArmaLog);
                 Assert.StartsWith("-exe Arma3.exe", line);
                 Assert.Contains("-window", line);
                 Assert.Contains("-maxmem=16384", line);
