@@ -167,10 +167,7 @@ namespace JalveZo
 			
 			string target = MissionCachePath(ini.IniReadValue("ArmA3", "AltisLifeVersion"));
 			WebClient Client = new WebClient();
-			// The download raises its events in order on the window's thread, so the last progress cannot follow "Aktuell".
-			SynchronizationContext ui = SynchronizationContext.Current;
 			Thread thread = new Thread(new ThreadStart(() => {
-				SynchronizationContext.SetSynchronizationContext(ui);
 				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Altis);
 				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Altis);
 				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "AltisLifeVersion")), target);
@@ -182,10 +179,8 @@ namespace JalveZo
 			
 			string target = MissionCachePath(ini.IniReadValue("ArmA3", "TanoaLifeVersion"));
 			WebClient Client = new WebClient();
-			SynchronizationContext ui = SynchronizationContext.Current;
 			Thread thread = new Thread(new ThreadStart(() =>
 			{
-				SynchronizationContext.SetSynchronizationContext(ui);
 				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Tanoa);
 				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Tanoa);
 				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "TanoaLifeVersion")), target);
@@ -197,9 +192,7 @@ namespace JalveZo
 
 			string target = MissionCachePath(ini.IniReadValue("ArmA3", "AustraliaLifeVersion"));
 			WebClient Client = new WebClient();
-			SynchronizationContext ui = SynchronizationContext.Current;
 			Thread thread = new Thread(new ThreadStart(() => {
-				SynchronizationContext.SetSynchronizationContext(ui);
 				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Australia);
 				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Australia);
 				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "AustraliaLifeVersion")), target);
@@ -211,10 +204,8 @@ namespace JalveZo
 			
 			string target = MissionCachePath(ini.IniReadValue("ArmA3", "WastelandVersion"));
 			WebClient Client = new WebClient();
-			SynchronizationContext ui = SynchronizationContext.Current;
 			Thread thread = new Thread(new ThreadStart(() =>
 			{
-				SynchronizationContext.SetSynchronizationContext(ui);
 				Client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged_Wasteland);
 				Client.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Client_DownloadFileCompleted_Wasteland);
 				Client.DownloadFileAsync(new Uri("http://launcher.mission-host.example/JalveZo/Missions/" + ini.IniReadValue("ArmA3", "WastelandVersion")), target);
@@ -224,6 +215,8 @@ namespace JalveZo
 		private void Client_DownloadProgressChanged_Altis(object sender, DownloadProgressChangedEventArgs e)
 		{
 			this.BeginInvoke(new MethodInvoker(() => {
+				// The events come on pool threads in no fixed order: a progress after the completion is stale.
+				if (this.txtMap.Text == "Aktuell") return;
 				double num = double.Parse(e.BytesReceived.ToString());
 				double num2 = double.Parse(e.TotalBytesToReceive.ToString());
 				double num3 = num / num2 * 100;
@@ -258,6 +251,7 @@ namespace JalveZo
 		private void Client_DownloadProgressChanged_Tanoa(object sender, DownloadProgressChangedEventArgs e)
 		{
 			this.BeginInvoke(new MethodInvoker(() => {
+				if (this.txtVersion.Text == "Aktuell") return;
 				double num = double.Parse(e.BytesReceived.ToString());
 				double num2 = double.Parse(e.TotalBytesToReceive.ToString());
 				double num3 = num / num2 * 100;
@@ -291,6 +285,7 @@ namespace JalveZo
 		private void Client_DownloadProgressChanged_Australia(object sender, DownloadProgressChangedEventArgs e)
 		{
 			this.BeginInvoke(new MethodInvoker(() => {
+				if (this.txtDomain.Text == "Aktuell") return;
 				double num = double.Parse(e.BytesReceived.ToString());
 				double num2 = double.Parse(e.TotalBytesToReceive.ToString());
 				double num3 = num / num2 * 100;
@@ -324,6 +319,7 @@ namespace JalveZo
 		private void Client_DownloadProgressChanged_Wasteland(object sender, DownloadProgressChangedEventArgs e)
 		{
 			this.BeginInvoke(new MethodInvoker(() => {
+				if (this.txtPort.Text == "Aktuell") return;
 				double num = double.Parse(e.BytesReceived.ToString());
 				double num2 = double.Parse(e.TotalBytesToReceive.ToString());
 				double num3 = num / num2 * 100;
