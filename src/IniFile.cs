@@ -28,17 +28,13 @@ namespace JalveZo
             foreach (string line in File.ReadAllLines(path))
             {
                 string text = line.Trim();
-                if (text.StartsWith("[") && text.EndsWith("]"))
+                if (SectionOf(text) != null)
                 {
-                    section = text.Substring(1, text.Length - 2).Trim();
+                    section = SectionOf(text);
                 }
-                else if (string.Equals(section, Section, StringComparison.OrdinalIgnoreCase) && text.Contains("="))
+                else if (string.Equals(section, Section, StringComparison.OrdinalIgnoreCase) && IsKey(text, Key))
                 {
-                    int equals = text.IndexOf('=');
-                    if (string.Equals(text.Substring(0, equals).Trim(), Key, StringComparison.OrdinalIgnoreCase))
-                    {
-                        return text.Substring(equals + 1).Trim();
-                    }
+                    return text.Substring(text.IndexOf('=') + 1).Trim();
                 }
             }
             return "";
@@ -53,9 +49,9 @@ namespace JalveZo
             for (int i = 0; i < lines.Count; i++)
             {
                 string text = lines[i].Trim();
-                if (text.StartsWith("[") && text.EndsWith("]"))
+                if (SectionOf(text) != null)
                 {
-                    inSection = string.Equals(text.Substring(1, text.Length - 2).Trim(), Section, StringComparison.OrdinalIgnoreCase);
+                    inSection = string.Equals(SectionOf(text), Section, StringComparison.OrdinalIgnoreCase);
                     if (inSection)
                     {
                         sectionEnd = i + 1;
@@ -63,8 +59,7 @@ namespace JalveZo
                 }
                 else if (inSection)
                 {
-                    int equals = text.IndexOf('=');
-                    if (equals >= 0 && string.Equals(text.Substring(0, equals).Trim(), Key, StringComparison.OrdinalIgnoreCase))
+                    if (IsKey(text, Key))
                     {
                         lines[i] = Key + "=" + Value;
                         File.WriteAllLines(iniPath, lines);
@@ -83,6 +78,19 @@ namespace JalveZo
             }
             lines.Insert(sectionEnd, Key + "=" + Value);
             File.WriteAllLines(iniPath, lines);
+        }
+
+        /// <summary>The name of a "[section]" line, or null for any other line.</summary>
+        private static string SectionOf(string text)
+        {
+            return text.StartsWith("[") && text.EndsWith("]") ? text.Substring(1, text.Length - 2).Trim() : null;
+        }
+
+        /// <summary>Whether a "key=value" line holds the key.</summary>
+        private static bool IsKey(string text, string key)
+        {
+            int equals = text.IndexOf('=');
+            return equals >= 0 && string.Equals(text.Substring(0, equals).Trim(), key, StringComparison.OrdinalIgnoreCase);
         }
     }
 }

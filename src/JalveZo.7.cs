@@ -72,10 +72,7 @@ namespace JalveZo
         private void ShowSingleServer(Button menuButton, string title, string host)
         {
             selHive = host;
-            foreach (Button button in new Button[] { button1, buttonAustralia, btnWasteland, btnRust, btnDownload, btnNews })
-            {
-                button.BackColor = button == menuButton ? Color.Orange : Color.Transparent;
-            }
+            Highlight(menuButton);
             label10.Text = "Allgemeine Informationen";
             label1.Text = "SERVER:";
             label3.Text = "KARTE:";
@@ -100,6 +97,15 @@ namespace JalveZo
             foreach (Control control in new Control[] { txtWastelandTitle, lblStatusTitle, btnForum, pnlForum, groupBox1, label1, label3, label4, label5, label6, label7, label8, label9, txtCountPlayers, txtDomain, txtMap, txtName, txtPing, txtPort, txtStatus, txtVersion, lbPlayers, btnSync, button4, pnlLeft, pnlRight, pnlBottom, pnlUpper, label10 })
             {
                 control.Show();
+            }
+        }
+
+        /// <summary>The menu button of the open view in orange, the others transparent.</summary>
+        private void Highlight(Button menuButton)
+        {
+            foreach (Button button in new Button[] { button1, buttonAustralia, btnWasteland, btnRust, btnDownload, btnNews })
+            {
+                button.BackColor = button == menuButton ? Color.Orange : Color.Transparent;
             }
         }
 
@@ -134,11 +140,7 @@ namespace JalveZo
 
         private void btnNews_Click(object sender, EventArgs e)
         {
-            foreach (Button button in new Button[] { button1, buttonAustralia, btnWasteland, btnRust, btnDownload })
-            {
-                button.BackColor = Color.Transparent;
-            }
-            btnNews.BackColor = Color.Orange;
+            Highlight(btnNews);
             label2.Visible = false;
             label11.Visible = false;
             foreach (Control control in new Control[] { groupBox1, label1, label3, label4, label5, label7, label8, label9, label10, lblStatusTitle, txtCountPlayers, txtDomain, txtMap, txtName, txtPing, txtPort, txtStatus, txtVersion, txtWastelandTitle, btnSync, button4, pnlLeft, pnlRight, pnlBottom, pnlUpper, btnHive1, btnHive2, btnTanoa, btnTanoa2, pnlHive1, pnlHive2, pnLTanoa, pnLTanoa2, btnRules, btnForum, pnlRules, pnlForum, pnlDownload, updateMission })
@@ -152,11 +154,7 @@ namespace JalveZo
 
         private void btnDownload_Click_1(object sender, EventArgs e)
         {
-            foreach (Button button in new Button[] { button1, buttonAustralia, btnWasteland, btnRust, btnNews })
-            {
-                button.BackColor = Color.Transparent;
-            }
-            btnDownload.BackColor = Color.Orange;
+            Highlight(btnDownload);
             richTextBox1.Visible = false;
             foreach (Control control in new Control[] { btnHive1, btnHive2, btnTanoa, btnTanoa2, pnlHive1, pnlHive2, pnLTanoa, pnLTanoa2, btnForum, btnRules, pnlForum, pnlRules, txtWastelandTitle, lblStatusTitle, txtStatus, label4, txtCountPlayers, label9, txtPing, label6, lbPlayers, btnSync, button4 })
             {

@@ -15,7 +15,7 @@ namespace JalveZo
         private global::Socket.SocketClient Socket;
 
         // Temp\JalveZo under LocalApplicationData, with its Data, Mods, Setup and Sound folders.
-        private string ESTempPfad = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Temp\JalveZo";
+        internal static readonly string ESTempPfad = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Temp\JalveZo";
         private string ESDataPfad;
         private string ESModsPfad;
         private string ESSetupPfad;

@@ -10,7 +10,7 @@ namespace JalveZo
     /// </summary>
     public class Settings : Form
     {
-        private string ESSettingsPfad = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Temp\JalveZo\Data\ESSettings.ini";
+        private string ESSettingsPfad = JalveZo.ESTempPfad + @"\Data\ESSettings.ini";
         private IniFile settings;
 
         private System.Windows.Forms.Label lblSteamPfad;

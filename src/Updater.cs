@@ -13,7 +13,6 @@ namespace JalveZo
     /// </summary>
     public class Updater : Form
     {
-        private string ESTempPfad = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Temp\JalveZo";
         private IniFile ini;
         private WebClient Client = new WebClient();
         private string setupPfad;
@@ -22,7 +21,7 @@ namespace JalveZo
 
         public Updater()
         {
-            ini = new IniFile(ESTempPfad + @"\Data\UpdateVersion.ini");
+            ini = new IniFile(JalveZo.ESTempPfad + @"\Data\UpdateVersion.ini");
             InitializeComponent();
         }
 
@@ -67,7 +66,7 @@ namespace JalveZo
         {
             lblVersion.Text = "Neue Version: " + ini.IniReadValue("LauncherParameter", "LauncherVersion");
             Uri setup = new Uri(ini.IniReadValue("LauncherParameter", "LauncherSetup"));
-            setupPfad = ESTempPfad + @"\Setup\" + Path.GetFileName(setup.LocalPath);
+            setupPfad = JalveZo.ESTempPfad + @"\Setup\" + Path.GetFileName(setup.LocalPath);
             Client.DownloadProgressChanged += Client_DownloadProgressChanged;
             Client.DownloadFileCompleted += Client_DownloadFileCompleted;
             Client.DownloadFileAsync(setup, setupPfad);
