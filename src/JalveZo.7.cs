@@ -12,6 +12,11 @@ namespace JalveZo
         private void Form1_Load(object sender, EventArgs e)
         {
             CheckLocalFiles();
+            // A start that CheckLocalFiles ended (no connection, no Steam) goes no further.
+            if (IsDisposed)
+            {
+                return;
+            }
             // A launcher version other than this one starts the updater beside the main window.
             if (ini.IniReadValue("LauncherParameter", "LauncherVersion") != typeof(JalveZo).Assembly.GetName().Version.ToString())
             {

@@ -55,29 +55,37 @@ namespace JalveZo
             {
                 Directory.CreateDirectory(ESModsPfad + @"\@JalveZo\Addons");
             }
-            if (File.Exists(ESSoundPfad + @"\Credits.wav") == false)
-            {
-                Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Sound/Credits.wav", ESSoundPfad + @"\Credits.wav");
-            }
-            if (File.Exists(ESModsPfad + @"\@JalveZo\LansanexLogo.paa") == false)
-            {
-                Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Mods/@JalveZo/LansanexLogo.paa", ESModsPfad + @"\@JalveZo\LansanexLogo.paa");
-            }
-            if (File.Exists(ESModsPfad + @"\@JalveZo\mod.cpp") == false)
-            {
-                Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Mods/@JalveZo/mod.cpp", ESModsPfad + @"\@JalveZo\mod.cpp");
-            }
-            if (File.Exists(ESModsPfad + @"\@JalveZo\Addons\JalveZo.pbo") == false)
-            {
-                Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Mods/@JalveZo/Addons/JalveZo.pbo", ESModsPfad + @"\@JalveZo\Addons\JalveZo.pbo");
-            }
-            if (File.Exists(ESModsPfad + @"\@JalveZo\Addons\JalveZo.pbo.Lansanex-Gaming.bisign") == false)
-            {
-                Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Mods/@JalveZo/Addons/JalveZo.pbo.Lansanex-Gaming.bisign", ESModsPfad + @"\@JalveZo\Addons\JalveZo.pbo.Lansanex-Gaming.bisign");
-            }
+            // The connection is checked first; a download that fails ends the start with the same message.
             try
             {
                 Dns.GetHostEntry("www.google.com");
+                if (File.Exists(ESSoundPfad + @"\Credits.wav") == false)
+                {
+                    Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Sound/Credits.wav", ESSoundPfad + @"\Credits.wav");
+                }
+                if (File.Exists(ESModsPfad + @"\@JalveZo\LansanexLogo.paa") == false)
+                {
+                    Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Mods/@JalveZo/LansanexLogo.paa", ESModsPfad + @"\@JalveZo\LansanexLogo.paa");
+                }
+                if (File.Exists(ESModsPfad + @"\@JalveZo\mod.cpp") == false)
+                {
+                    Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Mods/@JalveZo/mod.cpp", ESModsPfad + @"\@JalveZo\mod.cpp");
+                }
+                if (File.Exists(ESModsPfad + @"\@JalveZo\Addons\JalveZo.pbo") == false)
+                {
+                    Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Mods/@JalveZo/Addons/JalveZo.pbo", ESModsPfad + @"\@JalveZo\Addons\JalveZo.pbo");
+                }
+                if (File.Exists(ESModsPfad + @"\@JalveZo\Addons\JalveZo.pbo.Lansanex-Gaming.bisign") == false)
+                {
+                    Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Mods/@JalveZo/Addons/JalveZo.pbo.Lansanex-Gaming.bisign", ESModsPfad + @"\@JalveZo\Addons\JalveZo.pbo.Lansanex-Gaming.bisign");
+                }
+                if (File.Exists(ESDataPfad + "\\UpdateVersion.ini") == true)
+                {
+                    File.Delete(ESDataPfad + "\\UpdateVersion.ini");
+                    Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Data/UpdateVersion.ini", ESDataPfad + "\\UpdateVersion.ini");
+                }
+                else { Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Data/UpdateVersion.ini", ESDataPfad + "\\UpdateVersion.ini");  }
+                Client.DownloadFile(ini.IniReadValue("ESModConfig", "ModPfadServer") + @"LansanexMods/ESModServer.ini", ESDataPfad + @"\ESModServer.ini");
             }
             catch
             {
@@ -89,22 +97,9 @@ namespace JalveZo
                     proc.Kill();
 
                 }
-            }
-            try
-            {
-                if (File.Exists(ESDataPfad + "\\UpdateVersion.ini") == true)
-                {
-                    File.Delete(ESDataPfad + "\\UpdateVersion.ini");
-                    Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Data/UpdateVersion.ini", ESDataPfad + "\\UpdateVersion.ini");
-                }
-                else { Client.DownloadFile(@"http://files.clanhost.example/JalveZo/Data/UpdateVersion.ini", ESDataPfad + "\\UpdateVersion.ini");  }
-
-            }
-            catch
-            {
+                Close();
                 return;
             }
-            Client.DownloadFile(ini.IniReadValue("ESModConfig", "ModPfadServer") + @"LansanexMods/ESModServer.ini", ESDataPfad + @"\ESModServer.ini");
 
             RegistryKey newKey = Registry.CurrentUser;
             newKey = newKey.OpenSubKey(@"Software\Valve\Steam");
@@ -115,11 +110,13 @@ namespace JalveZo
                 StringBuilder steamPath = new StringBuilder(newKey.GetValue("SteamPath").ToString() + @"/");
                 steamPath.Replace(@"/", @"\");
                 SteamPfad = steamPath.ToString();
+                newKey.Close();
             }
             else
             {
                 MessageBox.Show("Du hast Steam nicht installiert!", "Kein Steam", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Close();
+                return;
             }
             if (System.IO.File.Exists(SteamPfad + @"\steamapps\appmanifest_107410.acf") == true)
             {
@@ -127,7 +124,7 @@ namespace JalveZo
                 ArmA3Pfad = SteamPfad + @"steamapps\common\Arma 3\";
             }
 
-            if (Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal).ToString() + @"\Arma 3 - Other Profiles\"))
+            if (Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal).ToString() + @"\Arma 3\"))
             {
                 DirectoryInfo di = new DirectoryInfo(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal).ToString() + @"\Arma 3\");
                 if (di != null)
@@ -323,11 +320,9 @@ namespace JalveZo
                 settings.IniWriteValue(@"Countdown", @"CountdownFinishHeader", ini.IniReadValue("Countdown", "CountdownFinishHeader"), ESDataPfad + @"\ESSettings.ini");
                 settings.IniWriteValue(@"Countdown", @"CountdownDate", ini.IniReadValue("Countdown", "CountdownDate"), ESDataPfad + @"\ESSettings.ini");
             }
-            if (settings.IniReadValue("Countdown", "Countdown") == "true")
+            // Zieldatum setzen; ein Datum, das nicht zu lesen ist, schaltet den Countdown aus
+            if (settings.IniReadValue("Countdown", "Countdown") == "true" && DateTime.TryParse(settings.IniReadValue("Countdown", "CountdownDate"), out DateTime countdownDate))
             {
-                // Zieldatum setzen 
-                DateTime countdownDate = DateTime.Parse(settings.IniReadValue("Countdown", "CountdownDate"));
-
                 // Akuelles Datum holen 
                 DateTime currentDate = DateTime.Now;
 

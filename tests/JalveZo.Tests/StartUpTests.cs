@@ -57,6 +57,30 @@ namespace JalveZo.Tests
         }
 
         [Fact]
+        public void StartWithoutTheHostOrItsParameterFileSaysSoAndEnds()
+        {
+            using (StandIns stand = new StandIns())
+            {
+                stand.StopServer();
+                AssertStartEndsWithTheHint();
+                stand.StartServer();
+                File.Delete(Path.Combine(stand.Www, "JalveZo", "Data", "UpdateVersion.ini"));
+                AssertStartEndsWithTheHint();
+            }
+        }
+
+        private static void AssertStartEndsWithTheHint()
+        {
+            using (Launcher app = new Launcher())
+            {
+                Launcher.WaitFor(() => app.Ended, "the launcher's end");
+                Assert.Equal(new[] { "Um den LansanexLaucher zu nutzen, brauchtst du eine Aktive Internetverbindung" }, app.Messages);
+                Assert.False(app.Field<NotifyIcon>("ESnotifyIcon").Visible);
+                Assert.Empty(app.Errors);
+            }
+        }
+
+        [Fact]
         public void ClosingTheWindowHidesTheTrayIconAndEndsTheLauncher()
         {
             using (new StandIns())
