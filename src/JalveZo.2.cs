@@ -50,6 +50,7 @@ namespace JalveZo
 			}
 			catch
 			{
+				MessageBox.Show("Keine Verbindung zum Server! Später Versuchen!", "Keine Verbindung zum Server!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			if (flag1)
 			{
@@ -72,6 +73,7 @@ namespace JalveZo
 						}
 						catch
 						{
+							this.MissionUpdateEnde();
 							return;
 
 						}
@@ -97,6 +99,7 @@ namespace JalveZo
 						}
 						catch
 						{
+							this.MissionUpdateEnde();
 							return;
 
 						}
@@ -120,6 +123,7 @@ namespace JalveZo
 						}
 						catch
 						{
+							this.MissionUpdateEnde();
 							return;
 
 						}
@@ -142,6 +146,7 @@ namespace JalveZo
 						}
 						catch
 						{
+							this.MissionUpdateEnde();
 							return;
 
 						}
@@ -149,8 +154,30 @@ namespace JalveZo
 					this.pnlDownload.Hide();
 					this.updateMission.Hide();
 					}
-				
+				// Every mission was in the cache already, so no completion handler gives the menu back.
+				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
+				{
+					this.MissionUpdateEnde();
+					this.CheckDownload.Start();
+				}
 			}
+			else
+			{
+				this.MissionUpdateEnde();
+			}
+		}
+		/// <summary>Gives the menu back when the mission update ends without a download to wait for.</summary>
+		private void MissionUpdateEnde()
+		{
+			this.button1.Enabled = true;
+			this.btnWasteland.Enabled = true;
+			this.btnClose.Enabled = true;
+			this.btnRust.Enabled = true;
+			this.btnDownload.Enabled = true;
+			this.btnNews.Enabled = true;
+			this.buttonAustralia.Enabled = true;
+			this.btnSettings.Enabled = true;
+			this.downloadFertig = 0;
 		}
 		private static string MissionCachePath(string fileName)
 		{
@@ -222,14 +249,25 @@ namespace JalveZo
 				double num3 = num / num2 * 100;
 				this.txtMap.Text = "DOWNLOAD... " + (e.BytesReceived / 1024.0 / 1024.0).ToString("0.00 MB") + " / " + (e.TotalBytesToReceive / 1024.0 / 1024.0).ToString("0.00 MB");
 				this.txtMap.ForeColor = Color.Orange;
-				this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
+				if (num2 > 0) this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
 			}));
 		}
 		private void Client_DownloadFileCompleted_Altis(object sender, AsyncCompletedEventArgs e)
 		{
+			((WebClient)sender).Dispose();
 			this.BeginInvoke(new MethodInvoker(() => {
-				this.txtMap.Text = "Aktuell";
-				this.txtMap.ForeColor = Color.LawnGreen;
+				if (e.Error == null && !e.Cancelled)
+				{
+					this.txtMap.Text = "Aktuell";
+					this.txtMap.ForeColor = Color.LawnGreen;
+				}
+				else
+				{
+					// A failed download leaves no file behind that the next check would take for the mission.
+					File.Delete(MissionCachePath(ini.IniReadValue("ArmA3", "AltisLifeVersion")));
+					this.txtMap.Text = "UPDATE";
+					this.txtMap.ForeColor = Color.Red;
+				}
 				this.downloadFertig++;
 				
 				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
@@ -257,14 +295,25 @@ namespace JalveZo
 				double num3 = num / num2 * 100;
 				this.txtVersion.Text = "DOWNLOAD... " + (e.BytesReceived / 1024.0 / 1024.0).ToString("0.00 MB") + " / " + (e.TotalBytesToReceive / 1024.0 / 1024.0).ToString("0.00 MB");
 				this.txtVersion.ForeColor = Color.Orange;
-				this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
+				if (num2 > 0) this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
 			}));
 		}
 		private void Client_DownloadFileCompleted_Tanoa(object sender, AsyncCompletedEventArgs e)
 		{
+			((WebClient)sender).Dispose();
 			this.BeginInvoke(new MethodInvoker(() => {
-				this.txtVersion.Text = "Aktuell";
-				this.txtVersion.ForeColor = Color.LawnGreen;
+				if (e.Error == null && !e.Cancelled)
+				{
+					this.txtVersion.Text = "Aktuell";
+					this.txtVersion.ForeColor = Color.LawnGreen;
+				}
+				else
+				{
+					// A failed download leaves no file behind that the next check would take for the mission.
+					File.Delete(MissionCachePath(ini.IniReadValue("ArmA3", "TanoaLifeVersion")));
+					this.txtVersion.Text = "UPDATE";
+					this.txtVersion.ForeColor = Color.Red;
+				}
 				this.downloadFertig++;
 	
 				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
@@ -291,14 +340,25 @@ namespace JalveZo
 				double num3 = num / num2 * 100;
 				this.txtDomain.Text = "DOWNLOAD... " + (e.BytesReceived / 1024.0 / 1024.0).ToString("0.00 MB") + " / " + (e.TotalBytesToReceive / 1024.0 / 1024.0).ToString("0.00 MB");
 				this.txtDomain.ForeColor = Color.Orange;
-				this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
+				if (num2 > 0) this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
 			}));
 		}
 		private void Client_DownloadFileCompleted_Australia(object sender, AsyncCompletedEventArgs e)
 		{
+			((WebClient)sender).Dispose();
 			this.BeginInvoke(new MethodInvoker(() => {
-				this.txtDomain.Text = "Aktuell";
-				this.txtDomain.ForeColor = Color.LawnGreen;
+				if (e.Error == null && !e.Cancelled)
+				{
+					this.txtDomain.Text = "Aktuell";
+					this.txtDomain.ForeColor = Color.LawnGreen;
+				}
+				else
+				{
+					// A failed download leaves no file behind that the next check would take for the mission.
+					File.Delete(MissionCachePath(ini.IniReadValue("ArmA3", "AustraliaLifeVersion")));
+					this.txtDomain.Text = "UPDATE";
+					this.txtDomain.ForeColor = Color.Red;
+				}
 				this.downloadFertig++;
 
 				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
@@ -325,14 +385,25 @@ namespace JalveZo
 				double num3 = num / num2 * 100;
 				this.txtPort.Text = "DOWNLOAD... " + (e.BytesReceived / 1024.0 / 1024.0).ToString("0.00 MB") + " / " + (e.TotalBytesToReceive / 1024.0 / 1024.0).ToString("0.00 MB");
 				this.txtPort.ForeColor = Color.Orange;
-				this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
+				if (num2 > 0) this.missionsProgressBar.Value = int.Parse(Math.Truncate(num3).ToString());
 			}));
 		}
 		private void Client_DownloadFileCompleted_Wasteland(object sender, AsyncCompletedEventArgs e)
 		{
+			((WebClient)sender).Dispose();
 			this.BeginInvoke(new MethodInvoker(() => {
-				this.txtPort.Text = "Aktuell";
-				this.txtPort.ForeColor = Color.LawnGreen;
+				if (e.Error == null && !e.Cancelled)
+				{
+					this.txtPort.Text = "Aktuell";
+					this.txtPort.ForeColor = Color.LawnGreen;
+				}
+				else
+				{
+					// A failed download leaves no file behind that the next check would take for the mission.
+					File.Delete(MissionCachePath(ini.IniReadValue("ArmA3", "WastelandVersion")));
+					this.txtPort.Text = "UPDATE";
+					this.txtPort.ForeColor = Color.Red;
+				}
 				this.downloadFertig++;
 				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
 				{

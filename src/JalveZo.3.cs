@@ -145,7 +145,7 @@ namespace JalveZo
                     }
                     catch
                     {
-
+                        MessageBox.Show("TaskForceRadio konnte nicht installiert werden!", "AustraliaLife", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     Process.Start("ts3server://ts.modhub.example");
                 }
@@ -167,6 +167,8 @@ namespace JalveZo
             btnNews.Enabled = false;
             buttonAustralia.Enabled = false;
             btnSettings.Enabled = false;
+            // Whether this pass re-checks after a pass that missed the listed size.
+            bool wiederholung = downloadAustralia2;
             if (downloadAustralia2 == true)
             {
                 await System.Threading.Tasks.Task.Delay(1000);
@@ -269,8 +271,11 @@ namespace JalveZo
                                 throw new IOException("Pfad liegt außerhalb des Mod-Ordners: " + splitedNames[0]);
                             }
 
+                            Client.DownloadProgressChanged -= Client_DownloadProgressChanged_Mod;
+                            Client.DownloadFileCompleted -= Client_DownloadFileCompleted_Mod;
                             Client.DownloadProgressChanged += Client_DownloadProgressChanged_Mod;
                             Client.DownloadFileCompleted += Client_DownloadFileCompleted_Mod;
+                            sw.Restart();
                             await Client.DownloadFileTaskAsync(new Uri(ini.IniReadValue("ESModConfig", "ModPfadServer") + "LansanexMods/@Lansanex/" + splitedNames[0]), settings.IniReadValue("ArmASettings", "ArmAPfad") + "@Lansanex" + "\\" + splitedNames[0]);
 
                             var file2Info = new FileInfo(settings.IniReadValue("ArmASettings", "ArmAPfad") + "@Lansanex" + "\\" + splitedNames[0]);
@@ -321,8 +326,11 @@ namespace JalveZo
                         {
                             throw new IOException("Pfad liegt außerhalb des Mod-Ordners: " + splitedNames[0]);
                         }
+                        Client.DownloadProgressChanged -= Client_DownloadProgressChanged_Mod;
+                        Client.DownloadFileCompleted -= Client_DownloadFileCompleted_Mod;
                         Client.DownloadProgressChanged += Client_DownloadProgressChanged_Mod;
                         Client.DownloadFileCompleted += Client_DownloadFileCompleted_Mod;
+                        sw.Restart();
                         await Client.DownloadFileTaskAsync(new Uri(ini.IniReadValue("ESModConfig", "ModPfadServer") + "LansanexMods/@Lansanex/" + splitedNames[0]), settings.IniReadValue("ArmASettings", "ArmAPfad") + "@Lansanex" + "\\" + splitedNames[0]);
 
                         var file2Info = new FileInfo(settings.IniReadValue("ArmASettings", "ArmAPfad") + "@Lansanex" + "\\" + splitedNames[0]);
@@ -419,12 +427,10 @@ namespace JalveZo
 
             if (breakDownload)
             {
-                if (downloadProgressBar.Value == 100)
-                {
-                    StartModStatus = new Thread(ModStatus);
-                    StartModStatus.SetApartmentState(ApartmentState.STA); //Set the thread to STA
-                    StartModStatus.Start();
-                }
+                // A pause before any download reached full progress shows FORTSETZEN as well.
+                StartModStatus = new Thread(ModStatus);
+                StartModStatus.SetApartmentState(ApartmentState.STA); //Set the thread to STA
+                StartModStatus.Start();
                 file.Close();
                 return;
             }
@@ -441,7 +447,7 @@ namespace JalveZo
                     }
                 }
             }
-            if (count33 != tmpmodFilesLenght56)
+            if (count33 != tmpmodFilesLenght56 && !wiederholung)
             {
                 await System.Threading.Tasks.Task.Delay(500);
                 downloadAustralia2 = true;
@@ -450,7 +456,12 @@ namespace JalveZo
             }
             else
             {
-                downloadFile1.Text = "Aktuell";
+                // The re-check missed the size as well: it ends here instead of starting again.
+                if (count33 != tmpmodFilesLenght56)
+                {
+                    MessageBox.Show("Die Mod konnte nicht vollständig heruntergeladen werden!\n\nVersuche es später noch einmal.", "AustraliaLife", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                downloadFile1.Text = count33 == tmpmodFilesLenght56 ? "Aktuell" : "Unvollständig";
                 downloadSpeed1.Text = "-/-";
                 downloadSize1.Text = "-/-";
                 downloadStatus1.Text = "-/-";
@@ -485,22 +496,19 @@ namespace JalveZo
 
             if (breakDownload)
             {
-                if (downloadProgressBar.Value == 100)
-                {
-                    await System.Threading.Tasks.Task.Delay(1500);
+                await System.Threading.Tasks.Task.Delay(1500);
 
-                    modownloadbutton.Invoke(new MethodInvoker(() => modownloadbutton.Text = "FORTSETZEN"));
-                    modownloadbutton.Invoke(new MethodInvoker(() => modownloadbutton.ForeColor = System.Drawing.Color.LawnGreen));
-                    modownloadbutton.Invoke(new MethodInvoker(() => modownloadbutton.Enabled = true));
-                    button1.Invoke(new MethodInvoker(() => button1.Enabled = true));
-                    btnWasteland.Invoke(new MethodInvoker(() => btnWasteland.Enabled = true));
-                    btnClose.Invoke(new MethodInvoker(() => btnClose.Enabled = true));
-                    btnRust.Invoke(new MethodInvoker(() => btnRust.Enabled = true));
-                    btnDownload.Invoke(new MethodInvoker(() => btnDownload.Enabled = true));
-                    btnNews.Invoke(new MethodInvoker(() => btnNews.Enabled = true));
-                    buttonAustralia.Invoke(new MethodInvoker(() => buttonAustralia.Enabled = true));
-                    btnSettings.Invoke(new MethodInvoker(() => btnSettings.Enabled = true));
-                }
+                modownloadbutton.Invoke(new MethodInvoker(() => modownloadbutton.Text = "FORTSETZEN"));
+                modownloadbutton.Invoke(new MethodInvoker(() => modownloadbutton.ForeColor = System.Drawing.Color.LawnGreen));
+                modownloadbutton.Invoke(new MethodInvoker(() => modownloadbutton.Enabled = true));
+                button1.Invoke(new MethodInvoker(() => button1.Enabled = true));
+                btnWasteland.Invoke(new MethodInvoker(() => btnWasteland.Enabled = true));
+                btnClose.Invoke(new MethodInvoker(() => btnClose.Enabled = true));
+                btnRust.Invoke(new MethodInvoker(() => btnRust.Enabled = true));
+                btnDownload.Invoke(new MethodInvoker(() => btnDownload.Enabled = true));
+                btnNews.Invoke(new MethodInvoker(() => btnNews.Enabled = true));
+                buttonAustralia.Invoke(new MethodInvoker(() => buttonAustralia.Enabled = true));
+                btnSettings.Invoke(new MethodInvoker(() => btnSettings.Enabled = true));
                 return;
             }
         }
@@ -512,7 +520,7 @@ namespace JalveZo
                 double total = double.Parse(e.TotalBytesToReceive.ToString());
                 double percentage = (receive / total) * 100;
                 downloadSize1.Text = (e.BytesReceived / 1024d / 1024d).ToString("0.00 MB") + " / " + (e.TotalBytesToReceive / 1024d / 1024d).ToString("0.00 MB");
-                downloadProgressBar.Value = int.Parse(Math.Truncate(percentage).ToString());
+                if (total > 0) downloadProgressBar.Value = int.Parse(Math.Truncate(percentage).ToString());
                 downloadSpeed1.Text = ((receive / 1024 / 1024) / sw.Elapsed.TotalSeconds).ToString("0.00 MB/s");
             }
             )

@@ -52,6 +52,31 @@ namespace JalveZo.Tests
         }
 
         [Fact]
+        public void MissionUpdateThatFailsOrFindsEveryMissionCachedGivesTheMenuBack()
+        {
+            using (StandIns stand = new StandIns())
+            {
+                string tanoa = "LansanexTanoaLife_v2.Tanoa.pbo";
+                string served = Path.Combine(stand.Www, "JalveZo", "Missions", tanoa);
+                File.Move(served, served + ".weg");
+                using (Launcher app = new Launcher())
+                {
+                    app.Click("btnDownload");
+                    app.Click("updateMission");
+                    Launcher.WaitFor(() => app.On(() => app.Find("button1").Enabled), "the mission update");
+                    Assert.Equal(new[] { "Aktuell", "UPDATE", "Aktuell", "Aktuell" }, new[] { app.Text("txtMap"), app.Text("txtVersion"), app.Text("txtDomain"), app.Text("txtPort") });
+                    Assert.False(File.Exists(Path.Combine(StandIns.Missions, tanoa)));
+
+                    app.Click("btnDownload");
+                    File.Copy(served + ".weg", Path.Combine(StandIns.Missions, tanoa));
+                    app.Click("updateMission");
+                    Assert.True(app.On(() => app.Find("button1").Enabled && app.Find("btnDownload").Enabled));
+                    Assert.Empty(app.Errors);
+                }
+            }
+        }
+
+        [Fact]
         public void FirstModDownloadAsksThenPausesResumesAndEndsComplete()
         {
             using (StandIns stand = new StandIns())
@@ -74,6 +99,32 @@ namespace JalveZo.Tests
                 Assert.Equal("Aktuell", app.Text("downloadFile1"));
                 Assert.Single(app.Messages);
                 Assert.Empty(app.Errors);
+            }
+        }
+
+        [Fact]
+        public void ModDownloadThatCannotCompletePausesBeforeAnyProgressAndEndsWithAMessage()
+        {
+            using (StandIns stand = new StandIns())
+            {
+                string list = Path.Combine(stand.Www, "LansanexMods", "ESModServer.ini");
+                File.WriteAllText(list, "addons/fehlt_a.pbo*10\naddons/fehlt_b.pbo*10\naddons/fehlt_c.pbo*10\naddons/fehlt_d.pbo*10\n" + File.ReadAllText(list));
+                using (Launcher app = new Launcher())
+                {
+                    app.Click("btnDownload");
+                    app.Click("modownloadbutton");
+                    Launcher.WaitFor(() => app.Text("modownloadbutton") == "PAUSIEREN", "the mod download");
+                    System.Threading.Thread.Sleep(1200);
+                    app.Click("modownloadbutton");
+                    Launcher.WaitFor(() => app.Text("modownloadbutton") == "FORTSETZEN", "the pause");
+
+                    app.Click("modownloadbutton");
+                    Launcher.WaitFor(() => app.Messages.Count == 2, "the end of the download", 60);
+                    Assert.StartsWith("Die Mod konnte nicht vollständig heruntergeladen werden!", app.Messages[1]);
+                    Assert.Equal("Unvollständig", app.Text("downloadFile1"));
+                    Assert.True(app.On(() => app.Find("btnDownload").Enabled));
+                    Assert.Empty(app.Errors);
+                }
             }
         }
 
