@@ -45,7 +45,7 @@ namespace JalveZo
             // is set even if the start later fails or is cancelled.
             selHive = hive1_ip;
 
-            // The mod list always starts with the user's own ModsPfad value. Entries are separated
+            // With Mods on, the mod list starts with the user's own ModsPfad value. Entries are separated
             // by semicolons and the whole "-mod=" argument is quoted, so the closing quote has to
             // be appended last.
             if (settings.IniReadValue("ArmAParameter", "Mods") == "true")
@@ -80,8 +80,8 @@ namespace JalveZo
             else
             {
                 // This branch runs when the Mods setting is anything other than "true", including
-                // an empty or missing value. It still starts the list from ModsPfad.
-                ModsPfadData = "\"-mod=" + settings.IniReadValue("ArmAParameter", "ModsPfad");
+                // an empty or missing value. It leaves the user's own ModsPfad out.
+                ModsPfadData = "\"-mod=";
 
                 //LansanexArtemTool
                 if (File.Exists(settings.IniReadValue("ArmASettings", "ArmAPfad") + "!Workshop\\@LansanexArtemTool\\Addons\\LansanexArtemTool.pbo"))
@@ -306,7 +306,7 @@ namespace JalveZo
             }
             else
             {
-                ModsPfadData = "\"-mod=" + settings.IniReadValue("ArmAParameter", "ModsPfad");
+                ModsPfadData = "\"-mod=";
 
                 //LansanexArtemTool
                 if (File.Exists(settings.IniReadValue("ArmASettings", "ArmAPfad") + "!Workshop\\@LansanexArtemTool\\Addons\\LansanexArtemTool.pbo"))
@@ -498,7 +498,7 @@ namespace JalveZo
             }
             else
             {
-                ModsPfadData = "\"-mod=" + settings.IniReadValue("ArmAParameter", "ModsPfad");
+                ModsPfadData = "\"-mod=";
 
                 //LansanexArtemTool
                 if (File.Exists(settings.IniReadValue("ArmASettings", "ArmAPfad") + "!Workshop\\@LansanexArtemTool\\Addons\\LansanexArtemTool.pbo"))
@@ -712,7 +712,7 @@ namespace JalveZo
             }
             else
             {
-                ModsPfadData = "\"-mod=" + settings.IniReadValue("ArmAParameter", "ModsPfad");
+                ModsPfadData = "\"-mod=";
 
                 //LansanexArtemTool
                 if (File.Exists(settings.IniReadValue("ArmASettings", "ArmAPfad") + "!Workshop\\@LansanexArtemTool\\Addons\\LansanexArtemTool.pbo"))

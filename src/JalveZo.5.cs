@@ -221,6 +221,7 @@ namespace JalveZo
             }
             else
             {
+                settings = (Settings)Application.OpenForms[settings.Name];
                 settings.WindowState = FormWindowState.Normal;
                 settings.BringToFront();
                 settings.Activate();
@@ -377,6 +378,7 @@ namespace JalveZo
                 catch
                 {
                 }
+                ping.Dispose();
                 this.label3.Text = "ALTISLIFE MISSION:";
                 if (this.ini.IniReadValue("ArmA3", "AltisLifeVersion") != (Environment.GetEnvironmentVariable("LocalAppData") + @"\Arma 3\MPMissionsCache\" + this.ini.IniReadValue("ArmA3", "AltisLifeVersion")))
                 {
@@ -739,7 +741,7 @@ namespace JalveZo
                 }
                 else
                 {
-                    str12 = "\"-mod=" + this.settings.IniReadValue("ArmAParameter", "ModsPfad");
+                    str12 = "\"-mod=";
                     if (File.Exists(settings.IniReadValue("ArmASettings", "ArmAPfad") + @"!Workshop\@LansanexArtemTool\Addons\LansanexArtemTool.pbo"))
                     {
                         str12 = str12 + ";" + settings.IniReadValue("ArmASettings", "ArmAPfad") + @"!Workshop\@LansanexArtemTool";

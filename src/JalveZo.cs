@@ -134,7 +134,10 @@ namespace JalveZo
                 }
                 catch
                 {
+                    this.txtPing.Text = "-/-";
+                    button4.Enabled = false;
                 }
+                ping.Dispose();
             }
             else
             {
@@ -244,7 +247,10 @@ namespace JalveZo
                 }
                 catch
                 {
+                    this.txtPing.Text = "-/-";
+                    button4.Enabled = false;
                 }
+                ping.Dispose();
             }
             else
             {
@@ -350,7 +356,10 @@ namespace JalveZo
                 }
                 catch
                 {
+                    this.txtPing.Text = "-/-";
+                    button4.Enabled = false;
                 }
+                ping.Dispose();
             }
             else
             {
@@ -455,7 +464,10 @@ namespace JalveZo
                 }
                 catch
                 {
+                    this.txtPing.Text = "-/-";
+                    button4.Enabled = false;
                 }
+                ping.Dispose();
             }
             else
             {
@@ -545,8 +557,7 @@ namespace JalveZo
                 Ping ping = new Ping();
                 try
                 {
-                    // The timeout is 2303 ms. A failure other than an exception disables the join
-                    // button.
+                    // The timeout is 2303 ms. Any failure disables the join button.
                     PingReply pingReply = ping.Send(this.australia_ip, 2303);
                     if (pingReply.Status == IPStatus.Success)
                     {
@@ -561,7 +572,10 @@ namespace JalveZo
                 }
                 catch
                 {
+                    this.txtPing.Text = "-/-";
+                    button4.Enabled = false;
                 }
+                ping.Dispose();
             }
             else
             {
@@ -652,8 +666,7 @@ namespace JalveZo
                 Ping ping = new Ping();
                 try
                 {
-                    // The timeout is 2303 ms, and a swallowed exception keeps the earlier ping and
-                    // button state.
+                    // The timeout is 2303 ms, and an exception clears the ping and the join button.
                     PingReply pingReply = ping.Send(this.wasteland_ip, 2303);
                     if (pingReply.Status == IPStatus.Success)
                     {
@@ -668,7 +681,10 @@ namespace JalveZo
                 }
                 catch
                 {
+                    this.txtPing.Text = "-/-";
+                    button4.Enabled = false;
                 }
+                ping.Dispose();
             }
             else
             {
@@ -708,8 +724,6 @@ namespace JalveZo
         }
         /// <summary>
         /// Same flow as the other refreshes, using the LansanexRust section and its player file.
-        /// This method never changes button4, so the join button keeps the state set by whichever
-        /// refresh ran before it.
         /// </summary>
         private void rust_fill()
         {
@@ -762,20 +776,26 @@ namespace JalveZo
                 Ping ping = new Ping();
                 try
                 {
-                    // The second argument of Ping.Send is a timeout in milliseconds, so this can
-                    // block for up to 28015 ms, about 28 seconds, before giving up.
-                    PingReply pingReply = ping.Send(this.rust_ip, 28015);
+                    // The timeout is 2303 ms, as in the other refreshes.
+                    PingReply pingReply = ping.Send(this.rust_ip, 2303);
                     if (pingReply.Status == IPStatus.Success)
                         this.txtPing.Text = pingReply.RoundtripTime.ToString() + "ms";
                     else
                         this.txtPing.Text = "-/-";
+                    button4.Enabled = pingReply.Status == IPStatus.Success;
                 }
                 catch
                 {
+                    this.txtPing.Text = "-/-";
+                    button4.Enabled = false;
                 }
+                ping.Dispose();
             }
             else
+            {
                 this.txtPing.Text = "-/-";
+                button4.Enabled = false;
+            }
 
             // The colour rules match the other refreshes: "Restart" is orange, maintenance and
             // "Online" are green, and anything else is red.

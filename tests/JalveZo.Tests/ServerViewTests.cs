@@ -100,6 +100,29 @@ namespace JalveZo.Tests
             }
         }
 
+        [Theory]
+        [InlineData("lansanexHive1ToolStripMenuItem", "hive1.server.example", "false")]
+        [InlineData("lansanexHive2ToolStripMenuItem", "hive2.server.example", "false")]
+        [InlineData("lansanexTanoaToolStripMenuItem", "hive3.server.example", "false")]
+        [InlineData("toolStripMenuItem1", "hive4.gameserver.example", "false")]
+        [InlineData("lansanexWastelandToolStripMenuItem", "wasteland.server.example", "false")]
+        [InlineData("lansanexHive1ToolStripMenuItem", "hive1.server.example", "true")]
+        public void DirectConnectPassesTheOwnModFolderOnlyWithModsOn(string item, string host, string mods)
+        {
+            using (new StandIns())
+            using (Launcher app = new Launcher())
+            {
+                IniFile settings = new IniFile(Path.Combine(StandIns.Temp, "Data", "ESSettings.ini"));
+                settings.IniWriteValue("ArmAParameter", "Mods", mods, settings.path);
+                settings.IniWriteValue("ArmAParameter", "ModsPfad", "@Eigene", settings.path);
+                app.ClickMenu(item);
+                string line = StandIns.Launch(StandIns.ArmaLog);
+                Assert.Contains("-connect=" + host, line);
+                Assert.Equal(mods == "true", line.Contains("@Eigene"));
+                Assert.EndsWith("@JalveZo; -port=2302", line);
+            }
+        }
+
         [Fact]
         public void RustConnectsThroughSteamAndAnEmptySteamFolderStartsNothing()
         {
