@@ -179,6 +179,17 @@ namespace JalveZo
 			this.btnSettings.Enabled = true;
 			this.downloadFertig = 0;
 		}
+		/// <summary>
+		/// Shows a mission's download result. A failed download leaves no file behind that the next
+		/// check would take for the mission.
+		/// </summary>
+		private void MissionErgebnis(Label status, string versionKey, AsyncCompletedEventArgs e)
+		{
+			bool fertig = e.Error == null && !e.Cancelled;
+			if (!fertig) File.Delete(MissionCachePath(ini.IniReadValue("ArmA3", versionKey)));
+			status.Text = fertig ? "Aktuell" : "UPDATE";
+			status.ForeColor = fertig ? Color.LawnGreen : Color.Red;
+		}
 		private static string MissionCachePath(string fileName)
 		{
 			string baseDir = Path.GetFullPath(Environment.GetEnvironmentVariable("LocalAppData") + @"\Arma 3\MPMissionsCache\");
@@ -256,18 +267,7 @@ namespace JalveZo
 		{
 			((WebClient)sender).Dispose();
 			this.BeginInvoke(new MethodInvoker(() => {
-				if (e.Error == null && !e.Cancelled)
-				{
-					this.txtMap.Text = "Aktuell";
-					this.txtMap.ForeColor = Color.LawnGreen;
-				}
-				else
-				{
-					// A failed download leaves no file behind that the next check would take for the mission.
-					File.Delete(MissionCachePath(ini.IniReadValue("ArmA3", "AltisLifeVersion")));
-					this.txtMap.Text = "UPDATE";
-					this.txtMap.ForeColor = Color.Red;
-				}
+				this.MissionErgebnis(this.txtMap, "AltisLifeVersion", e);
 				this.downloadFertig++;
 				
 				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
@@ -302,18 +302,7 @@ namespace JalveZo
 		{
 			((WebClient)sender).Dispose();
 			this.BeginInvoke(new MethodInvoker(() => {
-				if (e.Error == null && !e.Cancelled)
-				{
-					this.txtVersion.Text = "Aktuell";
-					this.txtVersion.ForeColor = Color.LawnGreen;
-				}
-				else
-				{
-					// A failed download leaves no file behind that the next check would take for the mission.
-					File.Delete(MissionCachePath(ini.IniReadValue("ArmA3", "TanoaLifeVersion")));
-					this.txtVersion.Text = "UPDATE";
-					this.txtVersion.ForeColor = Color.Red;
-				}
+				this.MissionErgebnis(this.txtVersion, "TanoaLifeVersion", e);
 				this.downloadFertig++;
 	
 				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
@@ -347,18 +336,7 @@ namespace JalveZo
 		{
 			((WebClient)sender).Dispose();
 			this.BeginInvoke(new MethodInvoker(() => {
-				if (e.Error == null && !e.Cancelled)
-				{
-					this.txtDomain.Text = "Aktuell";
-					this.txtDomain.ForeColor = Color.LawnGreen;
-				}
-				else
-				{
-					// A failed download leaves no file behind that the next check would take for the mission.
-					File.Delete(MissionCachePath(ini.IniReadValue("ArmA3", "AustraliaLifeVersion")));
-					this.txtDomain.Text = "UPDATE";
-					this.txtDomain.ForeColor = Color.Red;
-				}
+				this.MissionErgebnis(this.txtDomain, "AustraliaLifeVersion", e);
 				this.downloadFertig++;
 
 				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
@@ -392,18 +370,7 @@ namespace JalveZo
 		{
 			((WebClient)sender).Dispose();
 			this.BeginInvoke(new MethodInvoker(() => {
-				if (e.Error == null && !e.Cancelled)
-				{
-					this.txtPort.Text = "Aktuell";
-					this.txtPort.ForeColor = Color.LawnGreen;
-				}
-				else
-				{
-					// A failed download leaves no file behind that the next check would take for the mission.
-					File.Delete(MissionCachePath(ini.IniReadValue("ArmA3", "WastelandVersion")));
-					this.txtPort.Text = "UPDATE";
-					this.txtPort.ForeColor = Color.Red;
-				}
+				this.MissionErgebnis(this.txtPort, "WastelandVersion", e);
 				this.downloadFertig++;
 				if (this.downloadFertig == 4 && this.modownloadbutton.Text != "PAUSIEREN")
 				{
